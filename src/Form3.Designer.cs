@@ -245,6 +245,7 @@ namespace APP_pro
             else
             {
                 Microsoft.VisualBasic.Interaction.MsgBox(@"Already Running use Key combination to unhide \n (Default: Shift+Q");
+                i = 1;
                 Close();
             }
         }

@@ -1,0 +1,90 @@
+namespace APP_pro
+{
+    internal static class Mymodule
+    {
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern short GetAsyncKeyState(int vKey);
+
+        private static System.Windows.Forms.Timer _Timer1;
+
+        public static bool IsAdmin()
+        {
+            var principal = new System.Security.Principal.WindowsPrincipal(System.Security.Principal.WindowsIdentity.GetCurrent());
+            return principal.IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator);
+        }
+
+        public static bool Is7()
+        {
+            return System.Environment.OSVersion.Platform == System.PlatformID.Win32NT && System.Environment.OSVersion.Version.Major == 6 && System.Environment.OSVersion.Version.Minor == 1;
+        }
+
+        public static void RestartElevated()
+        {
+            var startInfo = new System.Diagnostics.ProcessStartInfo();
+            startInfo.UseShellExecute = true;
+            startInfo.WorkingDirectory = System.Environment.CurrentDirectory;
+            startInfo.FileName = System.Windows.Forms.Application.ExecutablePath;
+            startInfo.Verb = "runas";
+            System.Diagnostics.Process.Start(startInfo);
+            System.Environment.Exit(0);
+        }
+
+        // Kills every running process on the protected list that the main window keeps.
+        public static void killList()
+        {
+            Microsoft.Win32.RegistryKey reg_key;
+            reg_key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\AppPro");
+            string[] list = (string[])reg_key.GetValue("List", new string[] { });
+            reg_key.Close();
+            foreach (System.Diagnostics.Process t in System.Diagnostics.Process.GetProcesses())
+            {
+                if (System.Array.IndexOf(list, t.ProcessName) >= 0)
+                    t.Kill();
+            }
+        }
+
+        // Watches the key combination saved in Settings (keys1, keys2) that brings the password prompt back.
+        public static void StartUnhideTimer()
+        {
+            _Timer1 = new System.Windows.Forms.Timer();
+            _Timer1.Interval = 100;
+            _Timer1.Tick += Timer1_Tick;
+            _Timer1.Start();
+        }
+
+        private static void Timer1_Tick(object sender, System.EventArgs e)
+        {
+            Microsoft.Win32.RegistryKey reg_key;
+            reg_key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\AppPro");
+            if (reg_key is null)
+                return;
+            string keys1 = reg_key.GetValue("keys1", "").ToString();
+            string keys2 = reg_key.GetValue("keys2", "").ToString().ToUpper();
+            reg_key.Close();
+            int modifier = 0;
+            switch (keys1)
+            {
+                case "s":
+                    {
+                        modifier = 0x10;
+                        break;
+                    }
+
+                case "c":
+                    {
+                        modifier = 0x11;
+                        break;
+                    }
+
+                case "a":
+                    {
+                        modifier = 0x12;
+                        break;
+                    }
+            }
+
+            if (modifier != 0 && keys2.Length == 1 && GetAsyncKeyState(modifier) < 0 && GetAsyncKeyState(keys2[0]) < 0)
+                My.MyProject.Forms.Form3.Show();
+        }
+    }
+}
