@@ -57,7 +57,7 @@ namespace APP_pro
             Microsoft.Win32.RegistryKey reg_key;
             reg_key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\AppPro");
             if (reg_key is null)
-                return;
+                return; // no settings yet: no combination to watch
             string keys1 = reg_key.GetValue("keys1", "").ToString();
             string keys2 = reg_key.GetValue("keys2", "").ToString().ToUpper();
             reg_key.Close();
