@@ -470,7 +470,7 @@ namespace APP_pro
             string keyvalue = "";
             var startup_path = "";
             string exepath, dirpath, exename;
-            dirpath = System.Environment.CurrentDirectory;
+            dirpath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             exename = ProductName;
             exepath = System.IO.Path.Combine(dirpath, exename + ".exe");
             switch (ComboBox1.Text ?? "")
@@ -502,11 +502,13 @@ namespace APP_pro
                 {
                     if ((TextBox3.Text ?? "") != (""))
                     {
-                        if ((APP_pro.My.MyProject.Forms.Form1.pass ?? "") == (TextBox3.Text ?? ""))
+                        if (Mymodule.CheckPassword(TextBox3.Text ?? "", APP_pro.My.MyProject.Forms.Form1.pass ?? ""))
                         {
                             if ((TextBox1.Text ?? "") == (TextBox2.Text ?? ""))
                             {
-                                reg_key1.SetValue("Password", TextBox2.Text);
+                                APP_pro.My.MyProject.Forms.Form1.pass = Mymodule.HashPassword(TextBox2.Text);
+                                reg_key1.SetValue("Password", APP_pro.My.MyProject.Forms.Form1.pass);
+                                APP_pro.My.MyProject.Forms.Form3.aa = APP_pro.My.MyProject.Forms.Form1.pass;
                                 Microsoft.VisualBasic.Interaction.MsgBox("Suceesfully Updated");
                                 success = 1;
                             }

@@ -177,7 +177,7 @@ namespace APP_pro
 
         private void Button1_Click(object sender, System.EventArgs e)
         {
-            if ((TextBox1.Text ?? "") == (aa ?? ""))
+            if (Mymodule.CheckPassword(TextBox1.Text ?? "", aa ?? ""))
             {
                 i = 1;
                 TextBox1.Text = "";
@@ -224,12 +224,12 @@ namespace APP_pro
                 if (reg_key is null)
                 {
                     reg_key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software", true);
-                    reg_key.CreateSubKey("AppPro");
+                    reg_key.CreateSubKey("AppPro").Close();
                     reg_key.Close();
                     reg_key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\AppPro", true);
                     reg_key.SetValue("AppName", "Application Protector");
                     reg_key.SetValue("first", "0");
-                    reg_key.SetValue("Password", "12345");
+                    reg_key.SetValue("Password", Mymodule.HashPassword("12345"));
                     reg_key.SetValue("keys1", "s");
                     reg_key.SetValue("keys2", "q");
                     reg_key.Close();
@@ -244,13 +244,13 @@ namespace APP_pro
             }
             else
             {
-                Microsoft.VisualBasic.Interaction.MsgBox(@"Already Running use Key combination to unhide \n (Default: Shift+Q");
+                Microsoft.VisualBasic.Interaction.MsgBox("Already Running use Key combination to unhide \n (Default: Shift+Q");
                 i = 1;
                 Close();
             }
         }
 
         private int i;
-        private string aa;
+        internal string aa;
     }
 }

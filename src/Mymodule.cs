@@ -29,6 +29,23 @@ namespace APP_pro
             System.Environment.Exit(0);
         }
 
+        // The password as the registry keeps it: "pbkdf2:", the salt and the PBKDF2 hash, in base64.
+        public static string HashPassword(string password)
+        {
+            using (var pbkdf2 = new System.Security.Cryptography.Rfc2898DeriveBytes(password, 16, 100000, System.Security.Cryptography.HashAlgorithmName.SHA256))
+                return "pbkdf2:" + System.Convert.ToBase64String(pbkdf2.Salt) + ":" + System.Convert.ToBase64String(pbkdf2.GetBytes(32));
+        }
+
+        // Whether the typed password is the stored one. A password kept in plain text, as by earlier versions, is compared as it is.
+        public static bool CheckPassword(string typed, string stored)
+        {
+            string[] parts = stored.Split(':');
+            if (parts.Length != 3 || parts[0] != "pbkdf2")
+                return typed == stored;
+            using (var pbkdf2 = new System.Security.Cryptography.Rfc2898DeriveBytes(typed, System.Convert.FromBase64String(parts[1]), 100000, System.Security.Cryptography.HashAlgorithmName.SHA256))
+                return System.Convert.ToBase64String(pbkdf2.GetBytes(32)) == parts[2];
+        }
+
         // Kills every running process on the protected list that the main window keeps.
         public static void killList()
         {

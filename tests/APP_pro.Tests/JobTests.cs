@@ -52,6 +52,13 @@ namespace APP_pro.Tests
             return prompt;
         }
 
+        // The registry keeps the password hashed, not in plain text.
+        private static void AssertStoredHashed(string password)
+        {
+            Assert.NotEqual(password, Setting("Password"));
+            Assert.True(Mymodule.CheckPassword(password, (string)Setting("Password")));
+        }
+
         private static Form2 OpenSettings()
         {
             Answer("12345");
@@ -73,7 +80,8 @@ namespace APP_pro.Tests
         {
             var prompt = My.MyProject.Forms.Form3;
             prompt.Show();
-            Assert.Equal(new object[] { "12345", "s", "q" }, new[] { "Password", "keys1", "keys2" }.Select(n => Setting(n)));
+            Assert.Equal(new object[] { "s", "q" }, new[] { "keys1", "keys2" }.Select(n => Setting(n)));
+            AssertStoredHashed("12345");
             prompt.Close();
             Assert.True(prompt.Visible);
         }
@@ -128,15 +136,20 @@ namespace APP_pro.Tests
         public void SettingsChangeThePasswordOnlyWhenAllRulesHold()
         {
             var settings = OpenSettings();
-            // old, new, confirm, and the password after Update: a field empty, old wrong, new ones differ, all right.
-            foreach (var fields in new[] { new[] { "12345", "", "abc", "12345" }, new[] { "wrong", "abc", "abc", "12345" }, new[] { "12345", "abc", "abd", "12345" }, new[] { "12345", "abc", "abc", "abc" } })
+            // old, new, confirm, and the password after Update: a field empty, old wrong, new ones differ, all right, and again from the new one.
+            foreach (var fields in new[] { new[] { "12345", "", "abc", "12345" }, new[] { "wrong", "abc", "abc", "12345" }, new[] { "12345", "abc", "abd", "12345" }, new[] { "12345", "abc", "abc", "abc" }, new[] { "abc", "xyz", "xyz", "xyz" } })
             {
                 settings.TextBox3.Text = fields[0];
                 settings.TextBox1.Text = fields[1];
                 settings.TextBox2.Text = fields[2];
                 ClosingMessageBoxes(settings.Button1.PerformClick);
-                Assert.Equal(fields[3], Setting("Password"));
+                AssertStoredHashed(fields[3]);
             }
+
+            // The prompt, brought back in the same session, takes the new password.
+            My.MyProject.Forms.Form1.Hide();
+            Answer("xyz");
+            Assert.True(My.MyProject.Forms.Form1.Visible);
         }
 
         [Fact]
@@ -169,8 +182,18 @@ namespace APP_pro.Tests
         {
             var settings = OpenSettings();
             settings.CheckBox1.Checked = true;
-            ClosingMessageBoxes(settings.Button1.PerformClick);
-            Assert.Equal(Path.Combine(Environment.CurrentDirectory, "APP_pro.exe"), Setting("APPprotect", RunKey));
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetTempPath();
+            try
+            {
+                ClosingMessageBoxes(settings.Button1.PerformClick);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+            }
+
+            Assert.Equal(Path.Combine(Path.GetDirectoryName(typeof(Form2).Assembly.Location), "APP_pro.exe"), Setting("APPprotect", RunKey));
             settings.CheckBox1.Checked = false;
             ClosingMessageBoxes(settings.Button1.PerformClick);
             Assert.Null(Setting("APPprotect", RunKey));
