@@ -508,7 +508,7 @@ namespace APP_pro
                             {
                                 APP_pro.My.MyProject.Forms.Form1.pass = Mymodule.HashPassword(TextBox2.Text);
                                 reg_key1.SetValue("Password", APP_pro.My.MyProject.Forms.Form1.pass);
-                                APP_pro.My.MyProject.Forms.Form3.aa = APP_pro.My.MyProject.Forms.Form1.pass;
+                                APP_pro.My.MyProject.Forms.Form3.pass = APP_pro.My.MyProject.Forms.Form1.pass;
                                 Microsoft.VisualBasic.Interaction.MsgBox("Suceesfully Updated");
                                 success = 1;
                             }

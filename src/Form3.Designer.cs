@@ -37,7 +37,7 @@ namespace APP_pro
         {
             Load += new System.EventHandler(Form3_Load);
             FormClosing += new System.Windows.Forms.FormClosingEventHandler(Form3_FormClosing);
-            i = 0;
+            canClose = 0;
             InitializeComponent();
         }
 
@@ -177,16 +177,16 @@ namespace APP_pro
 
         private void Button1_Click(object sender, System.EventArgs e)
         {
-            if (Mymodule.CheckPassword(TextBox1.Text ?? "", aa ?? ""))
+            if (Mymodule.CheckPassword(TextBox1.Text ?? "", pass ?? ""))
             {
-                i = 1;
+                canClose = 1;
                 TextBox1.Text = "";
                 Hide();
                 My.MyProject.Forms.Form1.Show();
             }
             else
             {
-                i = 1;
+                canClose = 1;
                 Hide();
                 Mymodule.killList();
             }
@@ -194,7 +194,7 @@ namespace APP_pro
 
         private void Form3_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            if (i == 0)
+            if (canClose == 0)
                 e.Cancel = true;
         }
 
@@ -203,11 +203,11 @@ namespace APP_pro
             string processname;
             int processcount = 0;
             processname = ProductName;
-            System.Diagnostics.Process[] n;
-            n = System.Diagnostics.Process.GetProcesses();
-            foreach (System.Diagnostics.Process t in n)
+            System.Diagnostics.Process[] processes;
+            processes = System.Diagnostics.Process.GetProcesses();
+            foreach (System.Diagnostics.Process process in processes)
             {
-                if ((t.ProcessName ?? "") == (processname ?? ""))
+                if ((process.ProcessName ?? "") == (processname ?? ""))
                     processcount += 1;
             }
 
@@ -233,11 +233,11 @@ namespace APP_pro
                     reg_key.SetValue("keys1", "s");
                     reg_key.SetValue("keys2", "q");
                     reg_key.Close();
-                    aa = "12345";
+                    pass = "12345";
                 }
                 else
                 {
-                    aa = reg_key.GetValue("Password", "0").ToString();
+                    pass = reg_key.GetValue("Password", "0").ToString();
                 }
 
                 reg_key.Close();
@@ -245,12 +245,12 @@ namespace APP_pro
             else
             {
                 Microsoft.VisualBasic.Interaction.MsgBox("Already Running use Key combination to unhide \n (Default: Shift+Q");
-                i = 1;
+                canClose = 1;
                 Close();
             }
         }
 
-        private int i;
-        internal string aa;
+        private int canClose;
+        internal string pass;
     }
 }

@@ -5,7 +5,7 @@ namespace APP_pro
         [System.Runtime.InteropServices.DllImport("user32.dll")]
         private static extern short GetAsyncKeyState(int vKey);
 
-        private static System.Windows.Forms.Timer _Timer1;
+        private static System.Windows.Forms.Timer _unhideTimer;
 
         public static bool IsAdmin()
         {
@@ -53,23 +53,23 @@ namespace APP_pro
             reg_key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\AppPro");
             string[] list = (string[])reg_key.GetValue("List", new string[] { });
             reg_key.Close();
-            foreach (System.Diagnostics.Process t in System.Diagnostics.Process.GetProcesses())
+            foreach (System.Diagnostics.Process process in System.Diagnostics.Process.GetProcesses())
             {
-                if (System.Array.IndexOf(list, t.ProcessName) >= 0)
-                    t.Kill();
+                if (System.Array.IndexOf(list, process.ProcessName) >= 0)
+                    process.Kill();
             }
         }
 
         // Watches the key combination saved in Settings (keys1, keys2) that brings the password prompt back.
         public static void StartUnhideTimer()
         {
-            _Timer1 = new System.Windows.Forms.Timer();
-            _Timer1.Interval = 100;
-            _Timer1.Tick += Timer1_Tick;
-            _Timer1.Start();
+            _unhideTimer = new System.Windows.Forms.Timer();
+            _unhideTimer.Interval = 100;
+            _unhideTimer.Tick += UnhideTimer_Tick;
+            _unhideTimer.Start();
         }
 
-        private static void Timer1_Tick(object sender, System.EventArgs e)
+        private static void UnhideTimer_Tick(object sender, System.EventArgs e)
         {
             Microsoft.Win32.RegistryKey reg_key;
             reg_key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\AppPro");
