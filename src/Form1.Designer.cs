@@ -229,7 +229,7 @@ namespace APP_pro
         // Add: the typed process name joins the protected list.
         private void Button1_Click(object sender, System.EventArgs e)
         {
-            if ((TextBox1.Text ?? "") != (""))
+            if (TextBox1.Text != "")
             {
                 ListBox1.Items.Add(TextBox1.Text);
                 TextBox1.Text = "";

@@ -473,7 +473,7 @@ namespace APP_pro
             dirpath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             exename = ProductName;
             exepath = System.IO.Path.Combine(dirpath, exename + ".exe");
-            switch (ComboBox1.Text ?? "")
+            switch (ComboBox1.Text)
             {
                 case "Shift":
                     {
@@ -496,15 +496,15 @@ namespace APP_pro
 
             Microsoft.Win32.RegistryKey reg_key1, startup_reg;
             reg_key1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software" + @"\" + "AppPro", true);
-            if ((TextBox1.Text ?? "") != (""))
+            if (TextBox1.Text != "")
             {
-                if ((TextBox2.Text ?? "") != (""))
+                if (TextBox2.Text != "")
                 {
-                    if ((TextBox3.Text ?? "") != (""))
+                    if (TextBox3.Text != "")
                     {
-                        if (Mymodule.CheckPassword(TextBox3.Text ?? "", APP_pro.My.MyProject.Forms.Form1.pass ?? ""))
+                        if (Mymodule.CheckPassword(TextBox3.Text, APP_pro.My.MyProject.Forms.Form1.pass ?? ""))
                         {
-                            if ((TextBox1.Text ?? "") == (TextBox2.Text ?? ""))
+                            if (TextBox1.Text == TextBox2.Text)
                             {
                                 APP_pro.My.MyProject.Forms.Form1.pass = Mymodule.HashPassword(TextBox2.Text);
                                 reg_key1.SetValue("Password", APP_pro.My.MyProject.Forms.Form1.pass);
@@ -532,10 +532,10 @@ namespace APP_pro
             startup_path = startup_reg.GetValue("APPprotect", "0").ToString();
             if (CheckBox1.Checked)
             {
-                if ((startup_path ?? "") == ("0"))
+                if (startup_path == "0")
                     startup_reg.SetValue("APPprotect", exepath);
             }
-            else if ((startup_path ?? "") != ("0"))
+            else if (startup_path != "0")
                 startup_reg.DeleteValue("APPprotect", true);
             startup_reg.Close();
             if (success == 0)

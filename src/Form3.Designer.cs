@@ -177,7 +177,7 @@ namespace APP_pro
 
         private void Button1_Click(object sender, System.EventArgs e)
         {
-            if (Mymodule.CheckPassword(TextBox1.Text ?? "", pass ?? ""))
+            if (Mymodule.CheckPassword(TextBox1.Text, pass ?? ""))
             {
                 canClose = 1;
                 TextBox1.Text = "";
@@ -203,11 +203,9 @@ namespace APP_pro
             string processname;
             int processcount = 0;
             processname = ProductName;
-            System.Diagnostics.Process[] processes;
-            processes = System.Diagnostics.Process.GetProcesses();
-            foreach (System.Diagnostics.Process process in processes)
+            foreach (System.Diagnostics.Process process in System.Diagnostics.Process.GetProcesses())
             {
-                if ((process.ProcessName ?? "") == (processname ?? ""))
+                if (process.ProcessName == processname)
                     processcount += 1;
             }
 
