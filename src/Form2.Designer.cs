@@ -495,20 +495,20 @@ namespace APP_pro
             }
 
             Microsoft.Win32.RegistryKey reg_key1, startup_reg;
-            reg_key1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software" + @"\" + "AppPro", true);
+            reg_key1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\AppPro", true);
             if (TextBox1.Text != "")
             {
                 if (TextBox2.Text != "")
                 {
                     if (TextBox3.Text != "")
                     {
-                        if (Mymodule.CheckPassword(TextBox3.Text, APP_pro.My.MyProject.Forms.Form1.pass ?? ""))
+                        if (Mymodule.CheckPassword(TextBox3.Text, My.MyProject.Forms.Form1.pass ?? ""))
                         {
                             if (TextBox1.Text == TextBox2.Text)
                             {
-                                APP_pro.My.MyProject.Forms.Form1.pass = Mymodule.HashPassword(TextBox2.Text);
-                                reg_key1.SetValue("Password", APP_pro.My.MyProject.Forms.Form1.pass);
-                                APP_pro.My.MyProject.Forms.Form3.pass = APP_pro.My.MyProject.Forms.Form1.pass;
+                                My.MyProject.Forms.Form1.pass = Mymodule.HashPassword(TextBox2.Text);
+                                reg_key1.SetValue("Password", My.MyProject.Forms.Form1.pass);
+                                My.MyProject.Forms.Form3.pass = My.MyProject.Forms.Form1.pass;
                                 Microsoft.VisualBasic.Interaction.MsgBox("Suceesfully Updated");
                                 success = 1;
                             }
@@ -528,7 +528,7 @@ namespace APP_pro
             reg_key1.SetValue("keys1", keyvalue);
             reg_key1.SetValue("keys2", TextBox4.Text);
             reg_key1.Close();
-            startup_reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software" + @"\" + "Microsoft" + @"\" + "Windows" + @"\" + "CurrentVersion" + @"\" + "Run", true);
+            startup_reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
             startup_path = startup_reg.GetValue("APPprotect", "0").ToString();
             if (CheckBox1.Checked)
             {
