@@ -3,7 +3,7 @@ namespace APP_pro
     internal static class Mymodule
     {
         [System.Runtime.InteropServices.DllImport("user32.dll")]
-        private static extern short GetAsyncKeyState(int vKey);
+        private static extern short GetAsyncKeyState(System.Windows.Forms.Keys vKey);
 
         private static System.Windows.Forms.Timer _unhideTimer;
 
@@ -78,29 +78,29 @@ namespace APP_pro
             string keys1 = reg_key.GetValue("keys1", "").ToString();
             string keys2 = reg_key.GetValue("keys2", "").ToString().ToUpper();
             reg_key.Close();
-            int modifier = 0;
+            System.Windows.Forms.Keys modifier = System.Windows.Forms.Keys.None;
             switch (keys1)
             {
                 case "s":
                     {
-                        modifier = 0x10;
+                        modifier = System.Windows.Forms.Keys.ShiftKey;
                         break;
                     }
 
                 case "c":
                     {
-                        modifier = 0x11;
+                        modifier = System.Windows.Forms.Keys.ControlKey;
                         break;
                     }
 
                 case "a":
                     {
-                        modifier = 0x12;
+                        modifier = System.Windows.Forms.Keys.Menu;
                         break;
                     }
             }
 
-            if (modifier != 0 && keys2.Length == 1 && GetAsyncKeyState(modifier) < 0 && GetAsyncKeyState(keys2[0]) < 0)
+            if (modifier != System.Windows.Forms.Keys.None && keys2.Length == 1 && GetAsyncKeyState(modifier) < 0 && GetAsyncKeyState((System.Windows.Forms.Keys)keys2[0]) < 0)
                 My.MyProject.Forms.Form3.Show();
         }
     }
