@@ -29,11 +29,13 @@ namespace APP_pro
             System.Environment.Exit(0);
         }
 
-        // The password as the registry keeps it: "pbkdf2:", the salt and the PBKDF2 hash, in base64.
+        // The password as the registry keeps it: "pbkdf2:", a random 16-byte salt and the PBKDF2 hash, in base64.
         public static string HashPassword(string password)
         {
-            using (var pbkdf2 = new System.Security.Cryptography.Rfc2898DeriveBytes(password, 16, 100000, System.Security.Cryptography.HashAlgorithmName.SHA256))
-                return "pbkdf2:" + System.Convert.ToBase64String(pbkdf2.Salt) + ":" + System.Convert.ToBase64String(pbkdf2.GetBytes(32));
+            var salt = new byte[16];
+            using (var random = System.Security.Cryptography.RandomNumberGenerator.Create())
+                random.GetBytes(salt);
+            return "pbkdf2:" + System.Convert.ToBase64String(salt) + ":" + DeriveHash(password, salt);
         }
 
         // Whether the typed password is the stored one. A password kept in plain text, as by earlier versions, is compared as it is.
@@ -42,8 +44,13 @@ namespace APP_pro
             string[] parts = stored.Split(':');
             if (parts.Length != 3 || parts[0] != "pbkdf2")
                 return typed == stored;
-            using (var pbkdf2 = new System.Security.Cryptography.Rfc2898DeriveBytes(typed, System.Convert.FromBase64String(parts[1]), 100000, System.Security.Cryptography.HashAlgorithmName.SHA256))
-                return System.Convert.ToBase64String(pbkdf2.GetBytes(32)) == parts[2];
+            return DeriveHash(typed, System.Convert.FromBase64String(parts[1])) == parts[2];
+        }
+
+        private static string DeriveHash(string password, byte[] salt)
+        {
+            using (var pbkdf2 = new System.Security.Cryptography.Rfc2898DeriveBytes(password, salt, 100000, System.Security.Cryptography.HashAlgorithmName.SHA256))
+                return System.Convert.ToBase64String(pbkdf2.GetBytes(32));
         }
 
         // Kills every running process on the protected list that the main window keeps.
